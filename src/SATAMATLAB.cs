@@ -31,11 +31,11 @@ namespace Agilent.SATA {
 
             string ctfFilePath = assembly.Location;
 
-            // The path must contain a backslash. Otherwise LastIndexOf returns -1 and the Remove
-            // call below throws.
-            int lastDelimiter = ctfFilePath.LastIndexOf(@"\");
+            // Finds the last directory separator of the platform: a backslash on Windows, a slash
+            // elsewhere.
+            int lastDelimiter = ctfFilePath.LastIndexOf(System.IO.Path.DirectorySeparatorChar);
 
-            // Cuts from the last backslash to the end, leaving the folder with no trailing
+            // Cuts from the last separator to the end, leaving the folder with no trailing
             // separator. For example, "C:\app\SATA.dll" becomes "C:\app".
             ctfFilePath = ctfFilePath.Remove(lastDelimiter, (ctfFilePath.Length - lastDelimiter));
 
