@@ -2,8 +2,6 @@
 // runtime. Evaluation is handed on to GNU Octave's octave-cli by MWMCR.
 namespace MathWorks.MATLAB.NET.Arrays
 {
-    using System;
-
     /// <summary>
     /// An argument or result of a compiled M-function.
     /// </summary>
