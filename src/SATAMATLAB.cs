@@ -27,9 +27,7 @@ namespace Agilent.SATA {
         {
             // The runtime is located from this assembly's own folder, so the archive data it reads
             // must sit beside the built DLL.
-            Assembly assembly = Assembly.GetExecutingAssembly();
-
-            string ctfFilePath = assembly.Location;
+            string ctfFilePath = Assembly.GetExecutingAssembly().Location;
 
             // Finds the last directory separator of the platform: a backslash on Windows, a slash
             // elsewhere.
